@@ -1,0 +1,7 @@
+namespace DataCollect.Helper
+{
+    public class ErrorCodeNameSpace
+    {
+        public const int ErrorCode_TryUseOverTime = 0x9901;
+    }
+}

@@ -1,0 +1,13 @@
+namespace DataCollect.Helper
+{
+    public class ImageDownParam
+    {
+        public string SavePath { get; set; }
+        public string MainName { get; set; }
+        public string ImageName { get; set; }
+
+        public string ImageUrl { get; set; }
+        public string Referer { get; set; }
+       
+    }
+}
