@@ -24,7 +24,7 @@ namespace DataCollect.Helper
 
                 string strSign = SignBuilder.GetSignature();
 
-                string strIp = "203.0.113.10";
+                string strIp = Environment.GetEnvironmentVariable("AUTH_SERVER_IP") ?? "203.0.113.10";
                 string sAuthUrl = $"http://{strIp}:9999/do_auth_auto?sign={strSign}";
 
                 int nTimeout = 3;

@@ -3,6 +3,7 @@ using bstlib;
 using DataCollect.Helper;
 using DataCollect.Models;
 using Newtonsoft.Json.Linq;
+using System;
 using System.IO;
 using Xunit;
 
@@ -50,6 +51,14 @@ namespace DataCollect.Tests
             HtmlSaveUtil.GetRef().SaveResp(1, "tag", "html");
 
             Assert.False(Directory.Exists(@"G:\data_html_save\"));
+        }
+
+        [Fact]
+        public void AutoLicenseBuilder_RefusedGivesEmpty()
+        {
+            Environment.SetEnvironmentVariable("AUTH_SERVER_IP", "127.0.0.1");
+
+            Assert.Equal("", AutoLicenseBuilder.Get(501));
         }
     }
 }
