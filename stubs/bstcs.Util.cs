@@ -18,7 +18,6 @@ namespace bstcs.Util
 
         public string this[string strKey]
         {
-            get { return dctParam[strKey]; }
             set { dctParam[strKey] = value; }
         }
 
