@@ -24,16 +24,14 @@ namespace DataCollect.Helper
                
                 if (sTag == "L")
                 {
-                    JArray LArrRslt = jsnGWOut[strParamName]["data"] as JArray;
-                    return LArrRslt;
+                    return jsnGWOut[strParamName]["data"] as JArray;
                 }
 
                 string sData = jsnGWOut[strParamName]["data"].ToString();
 
                 List<string> lstData = ListEx.GetList<string>(new string[] { sData });
 
-                JArray jrrRslt = JsonExtensions_Convert.ToJArray(lstData);
-                return jrrRslt;
+                return JsonExtensions_Convert.ToJArray(lstData);
 
             }
             catch (Exception)
