@@ -69,9 +69,9 @@ namespace DataCollect.Helper
 
             string strFileName = $"{strFileTime}_req_{nReqId}.txt";
 
-            string sSaveDir = $@"G:\data_html_save\";
+            string sSaveDir = @"G:\data_html_save\";
 
-            string strFilePath = Path.Combine(sSaveDir, $"{sMainName}",strTagClass, DateTimeEx.GetCurDate(), strFileName);
+            string strFilePath = Path.Combine(sSaveDir, sMainName,strTagClass, DateTimeEx.GetCurDate(), strFileName);
 
             string strDir = FileSystemEx.GetOnlyPath(strFilePath);
 
@@ -80,10 +80,10 @@ namespace DataCollect.Helper
             using (StreamWriter outputFile = new StreamWriter(strFilePath, true))
             {
                 outputFile.Write($"nReqId={nReqId} \r\n\r\n");
-                outputFile.Write($"strBaseUrl=" + strBaseUrl + $" \r\n\r\n");
+                outputFile.Write("strBaseUrl=" + strBaseUrl + " \r\n\r\n");
 
-                outputFile.Write($"strHeaders=" + strHeaders + $" \r\n\r\n");
-                outputFile.Write($"jarrParams=" + jarrParams.FormatJson() + $" \r\n\r\n");
+                outputFile.Write("strHeaders=" + strHeaders + " \r\n\r\n");
+                outputFile.Write("jarrParams=" + jarrParams.FormatJson() + " \r\n\r\n");
             }
 
         }
@@ -108,9 +108,9 @@ namespace DataCollect.Helper
 
             string strFileName = $"{strFileTime}_resp_{nReqId}.txt";
 
-            string sSaveDir = $@"G:\data_html_save\";
+            string sSaveDir = @"G:\data_html_save\";
 
-            string strFilePath = Path.Combine(sSaveDir, $"{sMainName}",strTagClass, DateTimeEx.GetCurDate(), strFileName);
+            string strFilePath = Path.Combine(sSaveDir, sMainName,strTagClass, DateTimeEx.GetCurDate(), strFileName);
 
             string strDir = FileSystemEx.GetOnlyPath(strFilePath);
 
@@ -118,7 +118,7 @@ namespace DataCollect.Helper
 
             using (StreamWriter outputFile = new StreamWriter(strFilePath, true))
             {
-                outputFile.Write( strHtml + $" \r\n\r\n");
+                outputFile.Write( strHtml + " \r\n\r\n");
             }
         }
 
